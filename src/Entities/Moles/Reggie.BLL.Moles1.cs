@@ -97,17 +97,11 @@ namespace Reggie.BLL.Entities.Moles
             {
                 // The test supplies an Action of string; UnCurry adds the receiving instance so
                 // the runtime can call it as set_Pattern on that object.
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<RegExTest, string> d = global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<RegExTest, string>(value);
-                global::System.Type t = typeof(RegExTest);
                 // Binding to this.Instance means other RegExTest objects keep their own setter
                 // behavior.
-                RegExTest i = this.Instance;
-                string n = "set_Pattern";
                 // One parameter of type string; a different array would select no matching
                 // set_Pattern.
-                global::System.Type[] a = new global::System.Type[1];
-                a[0] = typeof(string);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(d, t, i, n, a);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<RegExTest, string>(value), typeof(RegExTest), this.Instance, "set_Pattern", new global::System.Type[] { typeof(string) });
             }
         }
         
@@ -137,15 +131,9 @@ namespace Reggie.BLL.Entities.Moles
             {
                 // Shaped like the Pattern setter: the single string argument is kept and the
                 // instance is added in front.
-                global::Microsoft.Moles.Framework.MolesDelegates.Action<RegExTest, string> d = global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<RegExTest, string>(value);
-                global::System.Type t = typeof(RegExTest);
                 // The detour is limited to the wrapped object; use
                 // AllInstances.TestStringSetString to cover every object.
-                RegExTest i = this.Instance;
-                string n = "set_TestString";
-                global::System.Type[] a = new global::System.Type[1];
-                a[0] = typeof(string);
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(d, t, i, n, a);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(global::Microsoft.Moles.Framework.MolesExtensions.UnCurry<RegExTest, string>(value), typeof(RegExTest), this.Instance, "set_TestString", new global::System.Type[] { typeof(string) });
             }
         }
         
@@ -196,14 +184,9 @@ namespace Reggie.BLL.Entities.Moles
                 {
                     // The value is passed on as given, because for all instances the test delegate
                     // must receive the receiving object itself.
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<RegExTest, string> d = value;
-                    global::System.Type t = typeof(RegExTest);
-                    string n = "set_Pattern";
-                    global::System.Type[] a = new global::System.Type[1];
-                    a[0] = typeof(string);
                     // Null instance: every RegExTest's set_Pattern call goes to this delegate,
                     // whichever object receives it.
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(d, t, null, n, a);
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(RegExTest), null, "set_Pattern", new global::System.Type[] { typeof(string) });
                 }
             }
             
@@ -233,13 +216,8 @@ namespace Reggie.BLL.Entities.Moles
                 {
                     // Same shape as AllInstances.PatternSetString, but registered for
                     // set_TestString.
-                    global::Microsoft.Moles.Framework.MolesDelegates.Action<RegExTest, string> d = value;
-                    global::System.Type t = typeof(RegExTest);
-                    string n = "set_TestString";
-                    global::System.Type[] a = new global::System.Type[1];
-                    a[0] = typeof(string);
                     // Registered with a null instance, so the detour is not limited to one object.
-                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(d, t, null, n, a);
+                    global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicInstance(value, typeof(RegExTest), null, "set_TestString", new global::System.Type[] { typeof(string) });
                 }
             }
             

@@ -57,16 +57,10 @@ namespace Reggie.BLL.Facades.Moles
             {
                 // The runtime finds the target by name plus exact parameter types; both entries
                 // must stay typeof(string) to select the TryIt(string, string) overload.
-                global::Microsoft.Moles.Framework.MolesDelegates.Func<string, string, string> d = value;
-                global::System.Type t = typeof(ExpressionTest);
-                string n = "TryIt";
-                global::System.Type[] a = new global::System.Type[2];
-                a[0] = typeof(string);
-                a[1] = typeof(string);
                 // The public static binding matches the MoleMethodAttribute above; if the two
                 // disagree, the delegate is registered against a different method than the one the
                 // attribute names.
-                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicStatic(d, t, n, a);
+                global::Microsoft.Moles.Framework.Moles.MoleRuntime.SetMolePublicStatic(value, typeof(ExpressionTest), "TryIt", new global::System.Type[] { typeof(string), typeof(string) });
             }
         }
     }
